@@ -15,7 +15,7 @@ public class LevelUnlockMeta : MonoBehaviour
         }
         // When all 10 levels are unlocked, the highlight follows the current level instead.
         if (unlocked == 10)
-            unlocked = DataCentre.CurrentLevel - 1;
+            unlocked = DataCentre.CurrentLevel + 1;
         // LevelNo is 1-based, so a count of 3 highlights LevelNo 3, the highest unlocked level.
         if (unlocked == LevelNo)
         {

@@ -13,12 +13,23 @@ public class PopupController : GameController
 
     public void ActivatePopup(string instruction)
     {
-
+        Instruction = instruction;
+        InstructionPopupText.text = string.Empty;
+        GOtoActivate.SetActive(true);
+        FUllBG.SetActive(true);
+        // The game stops while the popup is up; ShowText types on real time.
+        Time.timeScale = 0;
+        StartCoroutine(ShowText());
     }
 
     public void DisablePopup()
     {
-
+        StopAllCoroutines();
+        GOtoActivate.SetActive(false);
+        FUllBG.SetActive(false);
+        // The pause menu keeps the time stopped until it resumes.
+        if (!isPaused)
+            Time.timeScale = 1;
     }
 
     /// <summary>
