@@ -82,6 +82,7 @@ public class GameTests
         DataCentre.Speed[2] = 0.5f;
         scene.Home.SwitchNextMenu(scene.Shop);
         BikeMenuMeta preview = Object.FindObjectOfType<BikeMenuMeta>();
+        Assert.Equal(new[] { true, false, false, false }, Shown(preview.Vehicles));
         scene.Shop.Prev();
         for (int i = 0; i < 4; i++)
             scene.Shop.Next();
@@ -119,6 +120,7 @@ public class GameTests
     {
         VehicleControllerMeta controls = scene.Controls;
         DataCentre.VehicleController = 0;
+        Controller.Reverse = true;
         scene.HUD.gameObject.SetActive(true);
         foreach (KeyCode key in new[] { KeyCode.UpArrow, KeyCode.Space, KeyCode.LeftShift, KeyCode.F, KeyCode.LeftArrow })
             Host.Hold(key);
@@ -231,7 +233,7 @@ public class GameTests
         Transform camera = Camera.main.transform;
         Assert.Equal(story.startingCamPos.position, camera.position);
         Frames(30);
-        Assert.True(scene.HUD.gameObject.activeSelf);
+        Assert.True(story.Jeep.activeSelf && scene.HUD.gameObject.activeSelf);
         Vector3 jeepView = camera.position - story.Jeep.transform.position;
         Assert.True(jeepView.z < -7 && jeepView.y > 3);
 
