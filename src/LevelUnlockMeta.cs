@@ -5,7 +5,6 @@ public class LevelUnlockMeta : MonoBehaviour
     void OnEnable()
     {
         int unlocked = 0;
-        unlocked = 0;
         // Counts the unlocked levels up to the first locked one. With levels 1–3 unlocked, this
         // gives 3.
         for(; unlocked < DataCentre.UnlockLevels.Length; unlocked++)
@@ -13,8 +12,8 @@ public class LevelUnlockMeta : MonoBehaviour
             if (DataCentre.UnlockLevels[unlocked] == false)
                 break;
         }
-        // When all 10 levels are unlocked, the highlight follows the current level instead.
-        if (unlocked == 10)
+        // When all levels are unlocked, the highlight follows the current level instead.
+        if (unlocked == DataCentre.UnlockLevels.Length)
             unlocked = DataCentre.CurrentLevel + 1;
         // LevelNo is 1-based, so a count of 3 highlights LevelNo 3, the highest unlocked level.
         if (unlocked == LevelNo)
