@@ -39,10 +39,9 @@ public class PopupController : GameController
     /// </summary>
     IEnumerator ShowText()
     {
-        char[] InstructionArray = Instruction.ToCharArray();
-        foreach (char t in InstructionArray)
+        foreach (char letter in Instruction)
         {
-            InstructionPopupText.text += t;
+            InstructionPopupText.text += letter;
             yield return new WaitForSecondsRealtime(0.05f);
         }
     }

@@ -22,8 +22,7 @@ public class VehicleSelectionMenu : IMenuController
         DataCentre.CurrentVehicle = 0;
         // The preview is spawned far from the origin so it stays out of the scene view. OnDisable
         // destroys it, so each opening starts fresh at vehicle 0.
-        GameObject temp = Instantiate(BikeMenuController, new Vector3(10000, 100000, 100000), Quaternion.identity);
-        BikeMenuMeta = temp.GetComponent<BikeMenuMeta>();
+        BikeMenuMeta = Instantiate(BikeMenuController, new Vector3(10000, 100000, 100000), Quaternion.identity).GetComponent<BikeMenuMeta>();
     }
 
     void OnDisable()
