@@ -8,27 +8,27 @@ public class Level2Story : LevelStoryController
     public GameObject TraillerTruck;
     public GameObject StaticTrailer;
     public GameObject Task1;
-    SmoothFollow s;
+    SmoothFollow cameraFollow;
     public GameObject HUD;
     public GameObject TrailerToFollow;
 
     public Transform startingCamPos;
     /// <summary>
-    /// TaskList uses s, which is only set here, so the main camera must carry a SmoothFollow
-    /// component.
+    /// TaskList uses cameraFollow, which is only set here, so the main camera must carry a
+    /// SmoothFollow component.
     /// </summary>
     private void OnEnable()
     {
-        s = Camera.main.gameObject.GetComponent<SmoothFollow>();
-        s.transform.position = startingCamPos.position;
+        cameraFollow = Camera.main.gameObject.GetComponent<SmoothFollow>();
+        cameraFollow.transform.position = startingCamPos.position;
     }
 
     public override IEnumerator TaskList()
     {
         Jeep.SetActive(true);
         yield return new WaitForSeconds(0.1f);
-        s.target = Jeep.transform;
-        s.Jeep();
+        cameraFollow.target = Jeep.transform;
+        cameraFollow.Jeep();
         HUD.SetActive(true);
         yield return new WaitForSeconds(0.5f);
         yield return new WaitUntil(() => Next);
@@ -39,8 +39,8 @@ public class Level2Story : LevelStoryController
         Task1.SetActive(false);
         StaticTrailer.SetActive(false);
         TraillerTruck.SetActive(true);
-        s.target = TrailerToFollow.transform;
-        s.Trailer();
+        cameraFollow.target = TrailerToFollow.transform;
+        cameraFollow.Trailer();
         HUD.SetActive(true);
         yield return new WaitUntil(() => Next);
         Next = false;
