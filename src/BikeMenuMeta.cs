@@ -32,9 +32,9 @@ public class BikeMenuMeta : MonoBehaviour
 
     void DisableAll()
     {
-        foreach (GameObject t in Vehicles)
+        foreach (GameObject vehicle in Vehicles)
         {
-            t.SetActive(false);
+            vehicle.SetActive(false);
         }
     }
 }

@@ -20,7 +20,7 @@ public static class DataCentre
     public static bool[] UnlockVehicles = { true, false, false, false };
     // Stat bars, from 0 to 1, one per vehicle.
     public static float[] Speed = { 0.4f, 0.6f, 0.8f, 1f };
-    public static float[] Accelaration = { 0.5f, 0.6f, 0.7f, 0.9f };
+    public static float[] Acceleration = { 0.5f, 0.6f, 0.7f, 0.9f };
     public static float[] Brakes = { 0.4f, 0.5f, 0.7f, 0.8f };
     public static int Coins = 10000;
     public static int[] VehiclePrices = { 0, 10000, 25000, 50000 };

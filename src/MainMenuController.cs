@@ -15,10 +15,10 @@ public class MainMenuController : IMenuController
 		
 	}
 		
-	public void GameDifficulty(int v)
+	public void GameDifficulty(int laps)
 	{
         // Difficulty is set as the lap count the button passes in.
-        DataCentre.TotalLaps = v;
+        DataCentre.TotalLaps = laps;
 	}
 
     public void RateUs()

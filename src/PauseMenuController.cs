@@ -26,7 +26,7 @@ public class PauseMenuController : IMenuController
         MenuManager.Instance.LoadScene(1);
     }
 
-    void AdShown(bool resukt)
+    void AdShown(bool result)
     {
 
     }

@@ -62,7 +62,7 @@ public class VehicleSelectionMenu : IMenuController
     {
         // Bars move 1 fill unit per second, so a change from 0.2 to 0.8 takes 0.6 s.
         brakes.fillAmount = Mathf.MoveTowards(brakes.fillAmount, DataCentre.Brakes[DataCentre.CurrentVehicle], 1 * Time.deltaTime);
-        accel.fillAmount = Mathf.MoveTowards(accel.fillAmount, DataCentre.Accelaration[DataCentre.CurrentVehicle], 1 * Time.deltaTime);
+        accel.fillAmount = Mathf.MoveTowards(accel.fillAmount, DataCentre.Acceleration[DataCentre.CurrentVehicle], 1 * Time.deltaTime);
         speed.fillAmount = Mathf.MoveTowards(speed.fillAmount, DataCentre.Speed[DataCentre.CurrentVehicle], 1 * Time.deltaTime);
         totalCash.text = "$" + DataCentre.Coins.ToString();
 
@@ -82,9 +82,9 @@ public class VehicleSelectionMenu : IMenuController
     {
         // Uses the REVIVE ad type as a rewarded video and grants 500000 coins only when the ad
         // succeeds.
-        AdsManager.Instance.ShowAd(AdsManager.DracoAdType.REVIVE, delegate (bool tr)
+        AdsManager.Instance.ShowAd(AdsManager.DracoAdType.REVIVE, delegate (bool result)
         {
-            if(tr)
+            if(result)
             {
                 DataCentre.Coins += 500000;
             }
